@@ -13,7 +13,7 @@ namespace 有线电视网络CAD辅助设计
     public class myClass : Autodesk.AutoCAD.Runtime.IExtensionApplication
     {
         static ModelessForm MForm = null;
-        static PathPage pathpage = null;
+        static TopoLogy pathpage = null;
         static OpticalGraph opticalGraph = null;
         static OpticalTopology opticalTopology = null;
         static MovePoint movePoint = null;
@@ -85,7 +85,7 @@ namespace 有线电视网络CAD辅助设计
         {
             if (pathpage == null)
             {
-                pathpage = new PathPage();
+                pathpage = new TopoLogy();
             }
             pathpage.ShowDialog();
         }

@@ -1,0 +1,10 @@
+// Stand-in for AutoCAD's DatabaseServices (not AutoCAD).
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public enum OpenMode
+    {
+        ForRead,
+        ForWrite,
+        ForNotify
+    }
+}
