@@ -30,6 +30,27 @@ namespace CAD
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.加入光纤模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.标准模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem19 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem18 = new System.Windows.Forms.ToolStripMenuItem();
+            this.oNUORXToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.手动模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.地址信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.光纤信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.拓扑图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -49,11 +70,15 @@ namespace CAD
             // treeView1
             // 
             this.treeView1.AllowDrop = true;
+            this.treeView1.ContextMenuStrip = this.contextMenuStrip1;
             this.treeView1.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.treeView1.Location = new System.Drawing.Point(12, 12);
             this.treeView1.Name = "treeView1";
             this.treeView1.Size = new System.Drawing.Size(730, 448);
             this.treeView1.TabIndex = 29;
+            this.treeView1.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView1_DragDrop);
+            this.treeView1.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView1_DragEnter);
+            this.treeView1.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeView1_ItemDrag);
             // 
             // NewPath
             // 
@@ -63,6 +88,7 @@ namespace CAD
             this.NewPath.TabIndex = 62;
             this.NewPath.Text = "新建路径";
             this.NewPath.UseVisualStyleBackColor = true;
+            this.NewPath.Click += new System.EventHandler(this.NewPath_Click);
             // 
             // OpenLayer
             // 
@@ -118,6 +144,7 @@ namespace CAD
             this.button2.TabIndex = 55;
             this.button2.Text = "存储路径";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.SavePathFile_Click);
             // 
             // button3
             // 
@@ -127,6 +154,7 @@ namespace CAD
             this.button3.TabIndex = 56;
             this.button3.Text = "打开路径";
             this.button3.UseVisualStyleBackColor = true;
+            this.button3.Click += new System.EventHandler(this.OpenPathFile_Click);
             // 
             // openFileDialog1
             // 
@@ -147,6 +175,7 @@ namespace CAD
             // 
             this.加入光纤模板ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.标准模板ToolStripMenuItem,
+            this.手动模板ToolStripMenuItem,
             this.地址信息ToolStripMenuItem,
             this.光纤信息ToolStripMenuItem});
             this.加入光纤模板ToolStripMenuItem.Name = "加入光纤模板ToolStripMenuItem";
@@ -155,9 +184,177 @@ namespace CAD
             // 
             // 标准模板ToolStripMenuItem
             // 
+            this.标准模板ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem2,
+            this.toolStripMenuItem3,
+            this.toolStripMenuItem4,
+            this.toolStripMenuItem5,
+            this.toolStripMenuItem6,
+            this.toolStripMenuItem16,
+            this.toolStripMenuItem7,
+            this.toolStripMenuItem8,
+            this.toolStripMenuItem9,
+            this.toolStripMenuItem10,
+            this.toolStripMenuItem11,
+            this.toolStripMenuItem12,
+            this.toolStripMenuItem14,
+            this.toolStripMenuItem15,
+            this.toolStripMenuItem13,
+            this.toolStripMenuItem17,
+            this.toolStripMenuItem19,
+            this.toolStripMenuItem20,
+            this.toolStripMenuItem18,
+            this.oNUORXToolStripMenuItem});
             this.标准模板ToolStripMenuItem.Name = "标准模板ToolStripMenuItem";
             this.标准模板ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
             this.标准模板ToolStripMenuItem.Text = "标准模板";
+            // 
+            // toolStripMenuItem2
+            // 
+            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+            this.toolStripMenuItem2.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem2.Text = "144(12×12)";
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem3
+            // 
+            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
+            this.toolStripMenuItem3.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem3.Text = "96(8×12)";
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem4
+            // 
+            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
+            this.toolStripMenuItem4.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem4.Text = "72(6×12)";
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem5
+            // 
+            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
+            this.toolStripMenuItem5.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem5.Text = "48(4×12)";
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem6
+            // 
+            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
+            this.toolStripMenuItem6.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem6.Text = "36(6×6)";
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem16
+            // 
+            this.toolStripMenuItem16.Name = "toolStripMenuItem16";
+            this.toolStripMenuItem16.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem16.Text = "36(3×12)";
+            this.toolStripMenuItem16.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem7
+            // 
+            this.toolStripMenuItem7.Name = "toolStripMenuItem7";
+            this.toolStripMenuItem7.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem7.Text = "24(6×4)";
+            this.toolStripMenuItem7.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem8
+            // 
+            this.toolStripMenuItem8.Name = "toolStripMenuItem8";
+            this.toolStripMenuItem8.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem8.Text = "24(2×12)";
+            this.toolStripMenuItem8.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem9
+            // 
+            this.toolStripMenuItem9.Name = "toolStripMenuItem9";
+            this.toolStripMenuItem9.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem9.Text = "16(4×4)";
+            this.toolStripMenuItem9.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem10
+            // 
+            this.toolStripMenuItem10.Name = "toolStripMenuItem10";
+            this.toolStripMenuItem10.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem10.Text = "16(2×8)";
+            this.toolStripMenuItem10.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem11
+            // 
+            this.toolStripMenuItem11.Name = "toolStripMenuItem11";
+            this.toolStripMenuItem11.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem11.Text = "12(3×4)";
+            this.toolStripMenuItem11.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem12
+            // 
+            this.toolStripMenuItem12.Name = "toolStripMenuItem12";
+            this.toolStripMenuItem12.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem12.Text = "12(2×6)";
+            this.toolStripMenuItem12.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem14
+            // 
+            this.toolStripMenuItem14.Name = "toolStripMenuItem14";
+            this.toolStripMenuItem14.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem14.Text = "12(1×12)";
+            this.toolStripMenuItem14.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem15
+            // 
+            this.toolStripMenuItem15.Name = "toolStripMenuItem15";
+            this.toolStripMenuItem15.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem15.Text = "8(2×4)";
+            this.toolStripMenuItem15.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem13
+            // 
+            this.toolStripMenuItem13.Name = "toolStripMenuItem13";
+            this.toolStripMenuItem13.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem13.Text = "8(1×8)";
+            this.toolStripMenuItem13.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem17
+            // 
+            this.toolStripMenuItem17.Name = "toolStripMenuItem17";
+            this.toolStripMenuItem17.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem17.Text = "4(1×4)";
+            this.toolStripMenuItem17.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem19
+            // 
+            this.toolStripMenuItem19.Name = "toolStripMenuItem19";
+            this.toolStripMenuItem19.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem19.Text = "0(0×0)";
+            this.toolStripMenuItem19.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem20
+            // 
+            this.toolStripMenuItem20.Name = "toolStripMenuItem20";
+            this.toolStripMenuItem20.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem20.Text = "0(0×0,0×0)";
+            this.toolStripMenuItem20.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem18
+            // 
+            this.toolStripMenuItem18.Name = "toolStripMenuItem18";
+            this.toolStripMenuItem18.Size = new System.Drawing.Size(142, 22);
+            this.toolStripMenuItem18.Text = "N";
+            this.toolStripMenuItem18.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // oNUORXToolStripMenuItem
+            // 
+            this.oNUORXToolStripMenuItem.Name = "oNUORXToolStripMenuItem";
+            this.oNUORXToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.oNUORXToolStripMenuItem.Text = "ONUORX";
+            this.oNUORXToolStripMenuItem.Click += new System.EventHandler(this.TopoLogyToolStripMenuItem_Click);
+            // 
+            // 手动模板ToolStripMenuItem
+            // 
+            this.手动模板ToolStripMenuItem.Name = "手动模板ToolStripMenuItem";
+            this.手动模板ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.手动模板ToolStripMenuItem.Text = "手动模板";
+            this.手动模板ToolStripMenuItem.Click += new System.EventHandler(this.手动模板ToolStripMenuItem_Click);
             // 
             // 地址信息ToolStripMenuItem
             // 
@@ -183,6 +380,7 @@ namespace CAD
             this.删除模板ToolStripMenuItem.Name = "删除模板ToolStripMenuItem";
             this.删除模板ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.删除模板ToolStripMenuItem.Text = "删除模板";
+            this.删除模板ToolStripMenuItem.Click += new System.EventHandler(this.删除模板ToolStripMenuItem_Click);
             // 
             // 文字标注ToolStripMenuItem
             // 
@@ -207,24 +405,28 @@ namespace CAD
             this.节点上移ToolStripMenuItem1.Name = "节点上移ToolStripMenuItem1";
             this.节点上移ToolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
             this.节点上移ToolStripMenuItem1.Text = "节点上移";
+            this.节点上移ToolStripMenuItem1.Click += new System.EventHandler(this.节点上移ToolStripMenuItem1_Click);
             // 
             // 节点下移ToolStripMenuItem1
             // 
             this.节点下移ToolStripMenuItem1.Name = "节点下移ToolStripMenuItem1";
             this.节点下移ToolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
             this.节点下移ToolStripMenuItem1.Text = "节点下移";
+            this.节点下移ToolStripMenuItem1.Click += new System.EventHandler(this.节点下移ToolStripMenuItem1_Click);
             // 
             // 展开节点ToolStripMenuItem1
             // 
             this.展开节点ToolStripMenuItem1.Name = "展开节点ToolStripMenuItem1";
             this.展开节点ToolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
             this.展开节点ToolStripMenuItem1.Text = "展开节点";
+            this.展开节点ToolStripMenuItem1.Click += new System.EventHandler(this.展开节点ToolStripMenuItem1_Click);
             // 
             // 收缩节点ToolStripMenuItem1
             // 
             this.收缩节点ToolStripMenuItem1.Name = "收缩节点ToolStripMenuItem1";
             this.收缩节点ToolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
             this.收缩节点ToolStripMenuItem1.Text = "收缩节点";
+            this.收缩节点ToolStripMenuItem1.Click += new System.EventHandler(this.收缩节点ToolStripMenuItem1_Click);
             // 
             // 节点复制ToolStripMenuItem
             // 
@@ -240,12 +442,14 @@ namespace CAD
             this.复制ToolStripMenuItem.Name = "复制ToolStripMenuItem";
             this.复制ToolStripMenuItem.Size = new System.Drawing.Size(100, 22);
             this.复制ToolStripMenuItem.Text = "复制";
+            this.复制ToolStripMenuItem.Click += new System.EventHandler(this.复制ToolStripMenuItem_Click);
             // 
             // 粘贴ToolStripMenuItem
             // 
             this.粘贴ToolStripMenuItem.Name = "粘贴ToolStripMenuItem";
             this.粘贴ToolStripMenuItem.Size = new System.Drawing.Size(100, 22);
             this.粘贴ToolStripMenuItem.Text = "粘贴";
+            this.粘贴ToolStripMenuItem.Click += new System.EventHandler(this.粘贴ToolStripMenuItem_Click);
             // 
             // TopoLogy
             // 
@@ -298,5 +502,26 @@ namespace CAD
         private System.Windows.Forms.ToolStripMenuItem 复制ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 粘贴ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 拓扑图ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem16;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem11;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem12;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem14;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem15;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem13;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem17;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem19;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem20;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem18;
+        private System.Windows.Forms.ToolStripMenuItem oNUORXToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 手动模板ToolStripMenuItem;
     }
 }
