@@ -225,6 +225,9 @@ namespace CAD {
             this.treeView1.Name = "treeView1";
             this.treeView1.Size = new System.Drawing.Size(331, 432);
             this.treeView1.TabIndex = 9;
+            this.treeView1.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView1_DragDrop);
+            this.treeView1.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView1_DragEnter);
+            this.treeView1.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeView1_ItemDrag);
             // 
             // NewModel
             // 

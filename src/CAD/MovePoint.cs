@@ -38,6 +38,10 @@ namespace CAD {
         }
         private TreeNode NodeBase = null;
         /// <summary>
+        /// 节点复制时保存的节点副本。
+        /// </summary>
+        private TreeNode CopyNode;
+        /// <summary>
         /// 覆盖区域检测；
         /// </summary>
         /// <param name="sender"></param>
@@ -566,48 +570,21 @@ namespace CAD {
             }
         }
 
-        /// <summary>
-        /// NextNode is used without a null check, so acting on a last sibling throws here.
-        /// </summary>
         private void 复制ToolStripMenuItem_Click(object sender, EventArgs e) {
             TreeNode SourceNode = treeView1.SelectedNode;
-            //获取下一个节点  
-            TreeNode NextNode = SourceNode.NextNode;
             if (SourceNode != null) {
-                //创建源节点对象的副本    
-                TreeNode cloneNode = (TreeNode)SourceNode.Clone();
-                if (SourceNode.Parent == null) {
-                    //将源节点(包括其子节点)插入到下一个节点之后    
-                    treeView1.Nodes.Insert(NextNode.Index + 1, cloneNode);
-                } else {
-                    //将源节点(包括其子节点)插入到父节点下下一个节点之后    
-                    SourceNode.Parent.Nodes.Insert(NextNode.Index + 1, cloneNode);
-                }
-
-                //删除源节点    
-                SourceNode.Remove();
-                treeView1.SelectedNode = cloneNode;
+                CopyNode = (TreeNode)SourceNode.Clone();
             }
         }
 
+        /// <summary>
+        /// 把复制的节点（含子节点）的副本加为选中节点的最后一个子节点。
+        /// </summary>
         private void 粘贴ToolStripMenuItem_Click(object sender, EventArgs e) {
             TreeNode SourceNode = treeView1.SelectedNode;
-            //获取下一个节点  
-            TreeNode NextNode = SourceNode.NextNode;
-            if (SourceNode != null) {
-                //创建源节点对象的副本    
-                TreeNode cloneNode = (TreeNode)SourceNode.Clone();
-                if (SourceNode.Parent == null) {
-                    //将源节点(包括其子节点)插入到下一个节点之后    
-                    treeView1.Nodes.Insert(NextNode.Index + 1, cloneNode);
-                } else {
-                    //将源节点(包括其子节点)插入到父节点下下一个节点之后    
-                    SourceNode.Parent.Nodes.Insert(NextNode.Index + 1, cloneNode);
-                }
-
-                //删除源节点    
-                SourceNode.Remove();
-                treeView1.SelectedNode = cloneNode;
+            if (SourceNode != null && CopyNode != null) {
+                SourceNode.Nodes.Add((TreeNode)CopyNode.Clone());
+                SourceNode.Expand();
             }
         }
 

@@ -64,7 +64,12 @@ namespace CAD
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem20;
         private System.Windows.Forms.ToolStripMenuItem 光纤信息ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem oNUORXToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 手动模板ToolStripMenuItem;
         private TreeNode NodeBase;
+        /// <summary>
+        /// 节点复制时保存的节点副本。
+        /// </summary>
+        private TreeNode CopyNode;
         private Result_struct rs;
         private Point3d Pi;
         private Point3d BPi;
@@ -125,6 +130,7 @@ namespace CAD
             this.toolStripMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem18 = new System.Windows.Forms.ToolStripMenuItem();
             this.oNUORXToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.手动模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.地址信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.光纤信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.配纤图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -235,6 +241,7 @@ namespace CAD
             // 
             this.加入光纤模板ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.标准模板ToolStripMenuItem,
+            this.手动模板ToolStripMenuItem,
             this.地址信息ToolStripMenuItem,
             this.光纤信息ToolStripMenuItem});
             this.加入光纤模板ToolStripMenuItem.Name = "加入光纤模板ToolStripMenuItem";
@@ -267,6 +274,13 @@ namespace CAD
             this.标准模板ToolStripMenuItem.Name = "标准模板ToolStripMenuItem";
             this.标准模板ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
             this.标准模板ToolStripMenuItem.Text = "标准模板";
+            // 
+            // 手动模板ToolStripMenuItem
+            // 
+            this.手动模板ToolStripMenuItem.Name = "手动模板ToolStripMenuItem";
+            this.手动模板ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.手动模板ToolStripMenuItem.Text = "手动模板";
+            this.手动模板ToolStripMenuItem.Click += new System.EventHandler(this.手动模板ToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -979,8 +993,8 @@ namespace CAD
         private void 配纤图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            // GetPoint(...).Value is read without checking the prompt status, so cancelling the
-            // pick gives a default point rather than stopping.
+            // GetPoint returns null when the pick is cancelled, so .Value throws and nothing is
+            // drawn.
             Pi = Tools.Editor.GetPoint("\n获取插入点").Value;
             BPi = Pi;
             // Tags are rebuilt on every draw so levels follow edits and drags made since the last
@@ -1095,49 +1109,25 @@ namespace CAD
             }
         }
 
-        /// <summary>
-        /// This and the paste handler move the node after its next sibling the same way 节点下移 does;
-        /// with no next sibling PNode is null.
-        /// </summary>
         private void 复制ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode SNode = treeView1.SelectedNode;
-            TreeNode PNode = SNode.NextNode;
             if (SNode != null)
             {
-                TreeNode NNode = (TreeNode)SNode.Clone();
-                if (SNode.Parent == null)
-                {
-                    treeView1.Nodes.Insert(PNode.Index + 1, NNode);
-                }
-                else
-                {
-                    SNode.Parent.Nodes.Insert(PNode.Index + 1, NNode);
-                }
-                SNode.Remove();
-                treeView1.SelectedNode = NNode;
+                CopyNode = (TreeNode)SNode.Clone();
             }
-
         }
 
+        /// <summary>
+        /// 把复制的节点（含子节点）的副本加为选中节点的最后一个子节点。
+        /// </summary>
         private void 粘贴ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
             TreeNode SNode = treeView1.SelectedNode;
-            TreeNode PNode = SNode.NextNode;
-            if (SNode != null)
+            if (SNode != null && CopyNode != null)
             {
-                TreeNode NNode = (TreeNode)SNode.Clone();
-                if (SNode.Parent == null)
-                {
-                    treeView1.Nodes.Insert(PNode.Index + 1, NNode);
-                }
-                else
-                {
-                    SNode.Parent.Nodes.Insert(PNode.Index + 1, NNode);
-                }
-                SNode.Remove();
-                treeView1.SelectedNode = NNode;
+                SNode.Nodes.Add((TreeNode)CopyNode.Clone());
+                SNode.Expand();
             }
         }
 

@@ -44,6 +44,10 @@ namespace CAD
         List<TreeNode> leaf = new List<TreeNode>();
         List<TreeNode> nodePath = new List<TreeNode>();
         TreeNode NodeBase;
+        /// <summary>
+        /// 节点复制时保存的节点副本。
+        /// </summary>
+        TreeNode CopyNode;
         Database db = HostApplicationServices.WorkingDatabase;
         Result_struct rs;
         /// <summary>
@@ -921,42 +925,22 @@ namespace CAD
         private void 复制ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode SelectNode = treeView1.SelectedNode;
-            TreeNode NextNode = SelectNode.NextNode;
             if (SelectNode != null)
             {
-                TreeNode node = (TreeNode)SelectNode.Clone();
-
-                if (SelectNode.Parent == null)
-                {
-                    treeView1.Nodes.Insert(NextNode.Index + 1, node);
-                }
-                else
-                {
-                    SelectNode.Parent.Nodes.Insert(NextNode.Index + 1, node);
-                }
-                SelectNode.Remove();
-                treeView1.SelectedNode = node;
+                CopyNode = (TreeNode)SelectNode.Clone();
             }
         }
 
+        /// <summary>
+        /// 把复制的节点（含子节点）的副本加为选中节点的最后一个子节点。
+        /// </summary>
         private void 粘贴ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode SelectNode = treeView1.SelectedNode;
-            TreeNode NextNode = SelectNode.NextNode;
-            if (SelectNode != null)
+            if (SelectNode != null && CopyNode != null)
             {
-                TreeNode node = (TreeNode)SelectNode.Clone();
-
-                if (SelectNode.Parent == null)
-                {
-                    treeView1.Nodes.Insert(NextNode.Index + 1, node);
-                }
-                else
-                {
-                    SelectNode.Parent.Nodes.Insert(NextNode.Index + 1, node);
-                }
-                SelectNode.Remove();
-                treeView1.SelectedNode = node;
+                SelectNode.Nodes.Add((TreeNode)CopyNode.Clone());
+                SelectNode.Expand();
             }
         }
         #endregion
@@ -1236,6 +1220,7 @@ namespace CAD
             this.光纤接头盒ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.分光耦合器ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.光分配箱ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.中继光分配箱ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.尾缆ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ONUCBATEOCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.备用ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1296,6 +1281,7 @@ namespace CAD
             this.光纤接头盒ToolStripMenuItem,
             this.分光耦合器ToolStripMenuItem,
             this.光分配箱ToolStripMenuItem,
+            this.中继光分配箱ToolStripMenuItem,
             this.尾缆ToolStripMenuItem,
             this.ONUCBATEOCToolStripMenuItem,
             this.备用ToolStripMenuItem,
@@ -1332,6 +1318,13 @@ namespace CAD
             this.光分配箱ToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             this.光分配箱ToolStripMenuItem.Text = "光分配箱";
             this.光分配箱ToolStripMenuItem.Click += new System.EventHandler(this.光分配箱ToolStripMenuItem_Click);
+            // 
+            // 中继光分配箱ToolStripMenuItem
+            // 
+            this.中继光分配箱ToolStripMenuItem.Name = "中继光分配箱ToolStripMenuItem";
+            this.中继光分配箱ToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
+            this.中继光分配箱ToolStripMenuItem.Text = "中继光分配箱";
+            this.中继光分配箱ToolStripMenuItem.Click += new System.EventHandler(this.中继光分配箱ToolStripMenuItem_Click);
             // 
             // 尾缆ToolStripMenuItem
             // 
@@ -1387,6 +1380,7 @@ namespace CAD
             this.文字标注ToolStripMenuItem.Name = "文字标注ToolStripMenuItem";
             this.文字标注ToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
             this.文字标注ToolStripMenuItem.Text = "机房标识";
+            this.文字标注ToolStripMenuItem.Click += new System.EventHandler(this.机房标注ToolStripMenuItem_Click);
             // 
             // 编辑节点ToolStripMenuItem
             // 

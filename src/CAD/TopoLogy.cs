@@ -29,6 +29,10 @@ namespace CAD
             public int Level;
         }
         TreeNode NodeBase;
+        /// <summary>
+        /// 节点复制时保存的节点副本。
+        /// </summary>
+        private TreeNode CopyNode;
         private Result_struct rs;
         /// <summary>
         /// Label for each fibre colour, listed in the same order as ColorIndex.
@@ -604,41 +608,23 @@ namespace CAD
         private void 复制ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode current = treeView1.SelectedNode;
-            TreeNode downNode = current.NextNode;
-            // current is dereferenced on the line above, before this null check runs. downNode
-            // must be non-null for the insert below.
-            if (current == null)
-                return;
-            TreeNode clonedNode = (TreeNode)current.Clone();
-            if (current.Parent == null)
+            if (current != null)
             {
-                this.treeView1.Nodes.Insert(downNode.Index + 1, clonedNode);
+                CopyNode = (TreeNode)current.Clone();
             }
-            else
-            {
-                current.Parent.Nodes.Insert(downNode.Index + 1, clonedNode);
-            }
-            current.Remove();
-            this.treeView1.SelectedNode = clonedNode;
         }
 
+        /// <summary>
+        /// 把复制的节点（含子节点）的副本加为选中节点的最后一个子节点。
+        /// </summary>
         private void 粘贴ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode current = treeView1.SelectedNode;
-            TreeNode downNode = current.NextNode;
-            if (current== null)
-                return;
-            TreeNode clonedNode = (TreeNode)current.Clone();
-            if (current.Parent == null)
+            if (current != null && CopyNode != null)
             {
-                this.treeView1.Nodes.Insert(downNode.Index + 1, clonedNode);
+                current.Nodes.Add((TreeNode)CopyNode.Clone());
+                current.Expand();
             }
-            else
-            {
-                current.Parent.Nodes.Insert(downNode.Index + 1, clonedNode);
-            }
-            current.Remove();
-            this.treeView1.SelectedNode = clonedNode;
         }
 
         private void 展开节点ToolStripMenuItem1_Click(object sender, EventArgs e)
