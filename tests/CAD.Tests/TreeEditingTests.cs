@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.AutoCAD.DatabaseServices;
+using Xunit;
+using 有线电视网络CAD辅助设计;
+
+namespace CAD.Tests
+{
+    public class TreeEditingTests
+    {
+        static string Shape(TreeNodeCollection nodes)
+        {
+            return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Text + "[" + Shape(n.Nodes) + "]"));
+        }
+
+        [Fact]
+        public void A_saved_tree_opens_again_with_the_same_texts_and_shape()
+        {
+            Drawing.New();
+            TreeView saved = Drawing.Tree(new OpticalGraph());
+            TreeNode cable = saved.Nodes[0].Nodes.Add("F144(12×12):地址:12芯300米");
+            cable.Nodes.Add("光缆:12D 300m").Nodes.Add("(1.5,-2)");
+            cable.Nodes.Add("a & <b> \"c\"");
+            saved.Nodes[0].Nodes.Add("N3");
+            string path = Path.Combine(Path.GetTempPath(), "tree-" + System.Guid.NewGuid() + ".XML");
+
+            new TreeExXMLCls().TreeToXML(saved, path);
+            TreeView opened = Drawing.Tree(new OpticalTopology());
+            new TreeExXMLCls().XMLToTree(path, opened);
+            File.Delete(path);
+
+            Assert.Equal(Shape(saved.Nodes), Shape(opened.Nodes));
+        }
+
+        [Fact]
+        public void 复制_keeps_a_copy_that_粘贴_adds_under_another_node_and_粘贴_alone_does_nothing()
+        {
+            Drawing.New();
+            OpticalGraph form = new OpticalGraph();
+            TreeView tree = Drawing.Tree(form);
+            TreeNode root = tree.Nodes[0];
+            TreeNode a = root.Nodes.Add("A");
+            a.Nodes.Add("A1");
+            TreeNode b = root.Nodes.Add("B");
+
+            tree.SelectedNode = b;
+            Drawing.Menu(form, "粘贴");
+            Assert.Empty(b.Nodes);
+
+            tree.SelectedNode = a;
+            Drawing.Menu(form, "复制");
+            tree.SelectedNode = b;
+            Drawing.Menu(form, "粘贴");
+            Assert.Equal("A[A1[]],B[A[A1[]]]", Shape(root.Nodes));
+        }
+
+        [Fact]
+        public void 中继光分配箱_is_laid_out_by_光纤拓扑图_as_a_C型箱()
+        {
+            Drawing.New("100,0");
+            Drawing.DefineBlock("C型箱");
+            Drawing.WhileShown(myClass.OpticalTopology, form =>
+            {
+                TreeView tree = Drawing.Tree(form);
+                tree.SelectedNode = tree.Nodes[0];
+                Drawing.Menu(form, "光分配箱");
+                TreeNode box = tree.Nodes[0].Nodes[0];
+                box.Text += "主箱";
+                tree.SelectedNode = box;
+                Drawing.Menu(form, "光缆信息");
+                TreeNode cable = box.Nodes[0];
+                cable.Text = "光缆:12D 300m";
+                tree.SelectedNode = cable;
+                Drawing.Menu(form, "中继光分配箱");
+                TreeNode relay = cable.Nodes[0];
+                Assert.Equal("中继光分配箱(AC型):", relay.Text);
+                relay.Text += "分箱";
+                Drawing.Menu(form, "光纤拓扑图");
+            });
+
+            BlockReference[] boxes = Drawing.All<BlockReference>().ToArray();
+            Assert.Equal(2, boxes.Length);
+            Assert.All(boxes, b => Assert.Equal("C型箱", b.Name));
+            Assert.All(boxes, b => Assert.Equal("分光拓扑图", b.Layer));
+            Assert.Equal(new[] { 100 - 25 - 14.4169, 100 }, boxes.Select(b => b.Position.X).OrderBy(x => x));
+            Assert.Equal(new[] { "主箱", "分箱", "12D 300m" }, Drawing.All<MText>().Select(t => t.Contents));
+            Assert.Single(Drawing.All<Polyline>());
+        }
+    }
+}
