@@ -3,8 +3,8 @@ namespace Autodesk.AutoCAD.Colors
 {
     public enum ColorMethod
     {
-        ByLayer = 192,
-        ByBlock = 193,
-        ByAci = 195
+        ByLayer,
+        ByBlock,
+        ByAci
     }
 }

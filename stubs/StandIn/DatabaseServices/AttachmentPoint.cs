@@ -3,14 +3,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public enum AttachmentPoint
     {
-        TopLeft = 1,
-        TopCenter = 2,
-        TopRight = 3,
-        MiddleLeft = 4,
-        MiddleCenter = 5,
-        MiddleRight = 6,
-        BottomLeft = 7,
-        BottomCenter = 8,
-        BottomRight = 9
+        TopLeft,
+        TopCenter,
+        TopRight,
+        MiddleLeft,
+        MiddleCenter,
+        MiddleRight,
+        BottomLeft,
+        BottomCenter,
+        BottomRight
     }
 }

@@ -3,10 +3,10 @@ namespace Autodesk.AutoCAD.Interop.Common
 {
     public enum AcToolbarDockStatus
     {
-        acToolbarDockTop = 0,
-        acToolbarDockBottom = 1,
-        acToolbarDockLeft = 2,
-        acToolbarDockRight = 3,
-        acToolbarFloating = 4
+        acToolbarDockTop,
+        acToolbarDockBottom,
+        acToolbarDockLeft,
+        acToolbarDockRight,
+        acToolbarFloating
     }
 }
