@@ -3,18 +3,16 @@ namespace Autodesk.AutoCAD.Colors
 {
     public class Color
     {
-        Color(ColorMethod method, short index)
+        Color(short index)
         {
-            ColorMethod = method;
             ColorIndex = index;
         }
 
-        public ColorMethod ColorMethod { get; private set; }
         public short ColorIndex { get; private set; }
 
         public static Color FromColorIndex(ColorMethod colorMethod, short colorIndex)
         {
-            return new Color(colorMethod, colorIndex);
+            return new Color(colorIndex);
         }
     }
 }

@@ -31,16 +31,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return obj == null ? 0 : obj.GetHashCode();
         }
 
-        public static bool operator ==(ObjectId a, ObjectId b)
-        {
-            return a.Equals(b);
-        }
-
-        public static bool operator !=(ObjectId a, ObjectId b)
-        {
-            return !a.Equals(b);
-        }
-
         public override string ToString()
         {
             return Handle.ToString();

@@ -12,8 +12,6 @@ namespace Autodesk.AutoCAD.EditorInput
             this.ids = ids;
         }
 
-        public int Count { get { return ids.Length; } }
-
         public ObjectId[] GetObjectIds()
         {
             return (ObjectId[])ids.Clone();

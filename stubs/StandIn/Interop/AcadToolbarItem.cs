@@ -6,12 +6,10 @@ namespace Autodesk.AutoCAD.Interop
         public AcadToolbarItem(string name, string helpString, string macro)
         {
             Name = name;
-            HelpString = helpString;
             Macro = macro;
         }
 
         public string Name { get; private set; }
-        public string HelpString { get; private set; }
         public string Macro { get; private set; }
     }
 }
