@@ -523,6 +523,7 @@ namespace CAD
                                 }
                                 break;
                             case "光分":
+                            case "中继":
                                 // A box's first link starts 1.7896 right of its insertion point,
                                 // and its trunk runs at the insertion X.
                                 Point1 = config.Seft_InsPotint;
@@ -602,6 +603,7 @@ namespace CAD
                                 _DrawText(nodetext[1], Point1, "分光拓扑图", 7, AttachmentPoint.MiddleCenter, 1.5, "Standard"); break;
                             case "光纤":
                             case "光分":
+                            case "中继":
                                 Point1 = new Point3d(config.Seft_InsPotint.X, config.Seft_InsPotint.Y + 5.5, 0);
                                 _DrawText(nodetext[1], Point1, "分光拓扑图", 7, AttachmentPoint.MiddleCenter, 1.5, "Standard"); break;
                         }
@@ -640,6 +642,7 @@ namespace CAD
                             case "光纤":
                             case "分光":
                             case "光分":
+                            case "中继":
                                 Point_temp = config.Seft_InsPotint;
                                 foreach (TreeNode Node in config.SubNode)
                                 {

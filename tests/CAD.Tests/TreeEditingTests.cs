@@ -56,7 +56,7 @@ namespace CAD.Tests
         }
 
         [Fact]
-        public void 中继光分配箱_is_laid_out_by_光纤拓扑图_as_a_C型箱()
+        public void 中继光分配箱_is_laid_out_by_光纤拓扑图_as_a_C型箱_linked_and_labelled_like_a_光分配箱()
         {
             Drawing.New("100,0");
             Drawing.DefineBlock("C型箱");
@@ -76,16 +76,25 @@ namespace CAD.Tests
                 TreeNode relay = cable.Nodes[0];
                 Assert.Equal("中继光分配箱(AC型):", relay.Text);
                 relay.Text += "分箱";
+                tree.SelectedNode = relay;
+                Drawing.Menu(form, "光缆信息");
+                relay.Nodes[0].Text = "光缆:6D 100m";
+                tree.SelectedNode = relay.Nodes[0];
+                Drawing.Menu(form, "光分配箱");
+                relay.Nodes[0].Nodes[0].Text += "末箱";
                 Drawing.Menu(form, "光纤拓扑图");
             });
 
             BlockReference[] boxes = Drawing.All<BlockReference>().ToArray();
-            Assert.Equal(2, boxes.Length);
+            Assert.Equal(3, boxes.Length);
             Assert.All(boxes, b => Assert.Equal("C型箱", b.Name));
             Assert.All(boxes, b => Assert.Equal("分光拓扑图", b.Layer));
-            Assert.Equal(new[] { 100 - 25 - 14.4169, 100 }, boxes.Select(b => b.Position.X).OrderBy(x => x));
-            Assert.Equal(new[] { "主箱", "分箱", "12D 300m" }, Drawing.All<MText>().Select(t => t.Contents));
-            Assert.Single(Drawing.All<Polyline>());
+            double[] x = boxes.Select(b => b.Position.X).OrderBy(v => v).ToArray();
+            Assert.Equal(new[] { 100 - 50 - 14.4169, 100 - 25 - 14.4169, 100 }, x);
+            Assert.Equal(new[] { "主箱", "分箱", "末箱", "12D 300m", "6D 100m" }, Drawing.All<MText>().Select(t => t.Contents));
+            Assert.Equal(x[1], Drawing.All<MText>().Single(t => t.Contents == "分箱").Location.X);
+            Polyline link = Drawing.All<Polyline>().Last();
+            Assert.Equal(new[] { x[1] + 1.7896, 100 - 1.8459 }, new[] { link.StartPoint.X, link.EndPoint.X });
         }
     }
 }
