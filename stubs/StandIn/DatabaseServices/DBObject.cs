@@ -9,6 +9,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsErased { get; private set; }
         internal BlockTableRecord Owner { get; set; }
 
+        /// <summary>A copy outside the drawing: it has no id, handle or owner.</summary>
+        public virtual object Clone()
+        {
+            DBObject copy = (DBObject)MemberwiseClone();
+            copy.ObjectId = ObjectId.Null;
+            copy.Handle = 0;
+            copy.Database = null;
+            copy.Owner = null;
+            return copy;
+        }
+
         public void Erase()
         {
             IsErased = true;

@@ -7,7 +7,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public class Polyline : Entity
     {
-        readonly List<Point2d> vertices = new List<Point2d>();
+        List<Point2d> vertices = new List<Point2d>();
 
         public int NumberOfVertices { get { return vertices.Count; } }
         public bool Closed { get; set; }
@@ -29,6 +29,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 }
                 return length;
             }
+        }
+
+        public override object Clone()
+        {
+            Polyline copy = (Polyline)base.Clone();
+            copy.vertices = new List<Point2d>(vertices);
+            return copy;
         }
 
         public void AddVertexAt(int index, Point2d point, double bulge, double startWidth, double endWidth)
