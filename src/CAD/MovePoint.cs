@@ -144,6 +144,8 @@ namespace CAD {
                 Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage("Error ");
             } finally {
                 // The form hides after every run, whether it succeeded or failed.
+                drawPath.Dispose();
+                drawReg.Dispose();
                 this.Hide();
             }
         }
@@ -220,15 +222,15 @@ namespace CAD {
                             if (pts != null) {
                                 foreach (double[] ptp in pts) {//计算每一个端点的坐标
                                     // The offset is turned into polar form, with a radius rr and
-                                    // an angle ra = asin(y/rr) in [-pi/2, pi/2], and then rotated
-                                    // by the block rotation. Example: offset (3,4), scale 1,
-                                    // rotation 0 gives rr = 5, ra ≈ 0.927, and the point lands at
-                                    // position + (3,4). An offset of (0,0) gives rr = 0 and a NaN
-                                    // angle, so it never matches anything.
-                                    x = Math.Abs(scaleX * ptp[0]);
+                                    // an angle ra = asin(y/rr), taken from pi when x < 0, and then
+                                    // rotated by the block rotation. Example: offset (-3,4), scale
+                                    // 1, rotation 0 gives rr = 5, ra ≈ 2.214, and the point lands
+                                    // at position + (-3,4). An offset of (0,0) gives rr = 0 and a
+                                    // NaN angle, so it never matches anything.
+                                    x = Math.Abs(scaleX) * ptp[0];
                                     y = scaleY * ptp[1];
                                     double rr = Math.Sqrt(Math.Pow(x, 2) + Math.Pow(y, 2));
-                                    double ra = Math.Asin(y / rr);
+                                    double ra = x < 0 ? Math.PI - Math.Asin(y / rr) : Math.Asin(y / rr);
                                     if (scale.X >= 0) {
                                         x = posX1 + rr * Math.Cos(blockRef.Rotation + ra);
                                         y = posY1 + rr * Math.Sin(blockRef.Rotation + ra);
@@ -236,7 +238,7 @@ namespace CAD {
                                         Point2d pt1 = new Point2d(x, y);
                                         Point2d pt2 = pt1.Mirror(new Line2d(new Point2d(0, 0), new Point2d(20, 0)));
                                         rr = Math.Sqrt(Math.Pow(pt2.X, 2) + Math.Pow(pt2.Y, 2));
-                                        ra = Math.Asin(pt2.Y / rr);
+                                        ra = pt2.X < 0 ? Math.PI - Math.Asin(pt2.Y / rr) : Math.Asin(pt2.Y / rr);
                                         x = posX1 + rr * Math.Cos(blockRef.Rotation + Math.PI + ra);
                                         y = posY1 + rr * Math.Sin(blockRef.Rotation + Math.PI + ra);
                                     }
@@ -404,14 +406,14 @@ namespace CAD {
         }
 
         /// <summary>
-        /// Opens the entity read-only in a short transaction that is never committed. Callers use
-        /// the result only to test its type.
+        /// Opens the entity read-only in a short transaction that is never committed, and returns
+        /// a copy of it, which stays readable after the transaction has ended (GetModel keeps it).
         /// </summary>
         public Entity Resul_Entity(ObjectId id) {
             Entity result;
             using (Transaction tr = DNA.Tools.Database.TransactionManager.StartTransaction()) {
                 result = tr.GetObject(id,
-               Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Entity;
+               Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead).Clone() as Entity;
             }
             return result;
         }
@@ -474,7 +476,11 @@ namespace CAD {
         /// "(dx,dy)", the form that OpenModel_Click strips and splits.
         /// </summary>
         private void 选取端点ToolStripMenuItem_Click(object sender, EventArgs e) {
-            Point3d pt = (Point3d)DNA.Tools.Editor.GetPoint("\n 选取端点:").Value;
+            Point3d? picked = DNA.Tools.Editor.GetPoint("\n 选取端点:");
+            if (picked == null) {
+                return;
+            }
+            Point3d pt = picked.Value;
             double x1, y1, x2, y2;
             x1 = this.SoBr.Position.X;
             y1 = this.SoBr.Position.Y;
@@ -492,6 +498,14 @@ namespace CAD {
             TreeNode moveNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
             //取得TreeView1中对应于当前鼠标中光标位置的TreeNode对象    
             TreeNode targetNode = treeView1.GetNodeAt(((TreeView)sender).PointToClient(new System.Drawing.Point(e.X, e.Y)));
+            //拖到空白处、源节点自身或其子节点上时不移动
+            TreeNode inside = targetNode;
+            while (inside != null && inside != moveNode) {
+                inside = inside.Parent;
+            }
+            if (targetNode == null || inside == moveNode) {
+                return;
+            }
             //在拖放目的节点内创建拖放源节点对象的副本    
             TreeNode cloneNode = (TreeNode)moveNode.Clone();
             //将拖放源节点的副本作为拖放目的节点的最后一个子节点插入    
