@@ -612,15 +612,15 @@ namespace CAD
             return node;
         }
         /// <summary>
-        /// Reads the parent's Level from Tag, so the parent must already have been tagged; "Root"
-        /// is level 0.
+        /// Reads the parent's Level from Tag, so the parent must already have been tagged; "Root",
+        /// and the top node under any name, is level 0.
         /// </summary>
         private int GetNodeLevel(TreeNode Node)
         {
             int L = 0;
-            if (!Node.Text.Equals("Root"))
+            TreeNode PNode = GetParentNode(Node);
+            if (PNode != null)
             {
-                TreeNode PNode = GetParentNode(Node);
                 L = ((Line_ConFig)PNode.Tag).Level + 1;
             }
             return L;
@@ -657,7 +657,7 @@ namespace CAD
                         // A child whose text starts with "N" is a spacer, not a cable: its digits
                         // after the N give how many fibre rows of blank space to skip (each th =
                         // 1.8 high), so "N3" pushes the next cable down 5.4. The bare "N" template
-                        // from the menu has no digits and fails Int16.Parse.
+                        // from the menu has no digits and skips one row.
                         if (!(SuNode.Text.Substring(0, 1).Equals("N")))
                         {
                             config = (Line_ConFig)SuNode.Tag;
@@ -765,7 +765,7 @@ namespace CAD
                         else
                         {
                             // Only the row offset moves; nothing is drawn for a spacer node.
-                            E = Int16.Parse(SuNode.Text.Substring(1));
+                            E = SuNode.Text.Length > 1 ? Int16.Parse(SuNode.Text.Substring(1)) : 1;
                             Py = Py +E * th;
                         }
                     }
@@ -993,9 +993,13 @@ namespace CAD
         private void 配纤图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            // GetPoint returns null when the pick is cancelled, so .Value throws and nothing is
-            // drawn.
-            Pi = Tools.Editor.GetPoint("\n获取插入点").Value;
+            // GetPoint returns null when the pick is cancelled, and then nothing is drawn.
+            Point3d? picked = Tools.Editor.GetPoint("\n获取插入点");
+            if (picked == null)
+            {
+                return;
+            }
+            Pi = picked.Value;
             BPi = Pi;
             // Tags are rebuilt on every draw so levels follow edits and drags made since the last
             // drawing.
@@ -1038,9 +1042,19 @@ namespace CAD
             TreeNode Dragnode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
             Point Mpoint = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
             TreeNode targetnode = treeView1.GetNodeAt(Mpoint);
+            // Dropping on empty space, on the dragged node itself or inside its own subtree moves
+            // nothing.
+            TreeNode inside = targetnode;
+            while (inside != null && inside != Dragnode)
+            {
+                inside = inside.Parent;
+            }
+            if (targetnode == null || inside == Dragnode)
+            {
+                return;
+            }
             TreeNode nnode = (TreeNode)Dragnode.Clone();
-            // The dragged node is always appended as the last child of the node under the cursor;
-            // dropping on empty space leaves targetnode null.
+            // The dragged node is always appended as the last child of the node under the cursor.
             targetnode.Nodes.Insert(targetnode.Nodes.Count, nnode);
             this.treeView1.SelectedNode = nnode;
             targetnode.Expand();
@@ -1281,14 +1295,29 @@ namespace CAD
             double L = 0;
             double h = 1.8;
             int count;
-            Point3d Ins = Tools.Editor.GetPoint("\n获取插入点").Value;
+            Point3d? picked = Tools.Editor.GetPoint("\n获取插入点");
+            if (picked == null)
+            {
+                return;
+            }
+            Point3d Ins = picked.Value;
             for (int i = 0; i < treeView1.Nodes[0].Nodes.Count; i++)
             {
                 string str= treeView1.Nodes[0].Nodes[i].Text;
                 res=str.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                // "ONUORX" and "N" nodes have no "(" and no arrows; a spacer leaves its empty rows,
+                // as in 配纤图, so the arrows stay level with the fibres.
+                if (res[0].IndexOf("(") < 0)
+                {
+                    if (res[0].StartsWith("N"))
+                    {
+                        L = L + (res[0].Length > 1 ? int.Parse(res[0].Substring(1)) : 1) * h;
+                    }
+                    continue;
+                }
                 // From "F144(12×12):..." this takes the characters between the "F" and "(", giving
                 // 144 arrows for that cable. Only the direct children of the first top-level node
-                // are read, and "ONUORX" or "N" nodes have no "(" and cannot be parsed here.
+                // are read.
                 count = int.Parse(res[0].Substring(1, res[0].IndexOf("(")-1));
                 for (int j = 0; j < count; j++)
                 {

@@ -35,5 +35,27 @@ namespace CAD.Tests
             Assert.Equal(2, texts.Count(t => t == "12"));
             Assert.Equal(3, Drawing.All<Ellipse>().Count);
         }
+
+        [Fact]
+        public void 配纤图_and_机房标识_take_a_bare_N_as_one_empty_row_and_give_ONUORX_no_arrows_under_a_renamed_top_node()
+        {
+            Drawing.New("0,0", "100,0");
+            Drawing.DefineBlock("梭形箭头");
+            OpticalGraph form = new OpticalGraph();
+            TreeView tree = Drawing.Tree(form);
+            TreeNode root = tree.Nodes[0];
+            root.Text = "总站";
+            foreach (string template in new[] { "4(1×4)", "N", "ONUORX", "4(1×4)" })
+            {
+                tree.SelectedNode = root;
+                Drawing.Menu(form, template);
+            }
+
+            Drawing.Menu(form, "配纤图");
+            Assert.Equal(new[] { 0, -5 * 1.8 }, Drawing.All<Polyline>().Where(p => p.ColorIndex == 5).Select(p => p.StartPoint.Y));
+            Drawing.Menu(form, "机房标识");
+            double[] arrows = Drawing.All<BlockReference>().Select(b => b.Position.Y).ToArray();
+            Assert.Equal(new[] { 0, -1, -2, -3, -5, -6, -7, -8 }, arrows.Select(y => (int)System.Math.Round(y / 1.8)));
+        }
     }
 }
