@@ -100,15 +100,16 @@ namespace CAD
             return node;
         }
         /// <summary>
-        /// Root is level 0 and each child is one more than its parent. For example, a node two
-        /// steps below Root is level 2, so DrawLine places it at x offset 2 × 22 = 44.
+        /// Root, and the top node under any name, is level 0 and each child is one more than its
+        /// parent. For example, a node two steps below Root is level 2, so DrawLine places it at x
+        /// offset 2 × 22 = 44.
         /// </summary>
         private int GetNodeLevel(TreeNode Node)
         {
             int Level = 0;
-            if (!Node.Text.Equals("Root"))
+            TreeNode ParentNode = GetParentNode(Node);
+            if (ParentNode != null)
             {
-                TreeNode ParentNode = GetParentNode(Node);
                 Level = ((Line_ConFig)ParentNode.Tag).Level + 1;
             }
             return Level;
@@ -281,8 +282,9 @@ namespace CAD
                         else
                         {
                             // "N<count>" leaves a gap of count fibre slots. "N3" moves the cursor
-                            // down 3 × 1.8 = 5.4. The suffix must parse as a short.
-                            SplitValue = short.Parse(CNode.Text.Substring(1));
+                            // down 3 × 1.8 = 5.4. The suffix must parse as a short; a bare "N"
+                            // leaves one slot.
+                            SplitValue = CNode.Text.Length > 1 ? short.Parse(CNode.Text.Substring(1)) : 1;
                             Pya =Pya+ SplitValue*PortHeight;
 
 
@@ -498,7 +500,11 @@ namespace CAD
         {
             // Every offset in DrawLine is measured from this picked point, downward in Y and
             // rightward in X by level.
-            Pi = DNA.Tools.Editor.GetPoint("\n获取插入点").Value;
+            // A cancelled pick draws nothing.
+            Point3d? picked = DNA.Tools.Editor.GetPoint("\n获取插入点");
+            if (picked == null)
+                return;
+            Pi = picked.Value;
             BPi = Pi;
             // Tags must be rebuilt before drawing, because DrawLine casts every Tag to Line_ConFig
             // and relies on Level.
@@ -544,6 +550,13 @@ namespace CAD
             TreeNode MoveNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");     //拖动节点e.Data数据格式:System.Windows.Forms.TreeNode
             Point point = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));              //将屏幕坐标转换为目标控件的坐标 
             TreeNode targetNode = treeView1.GetNodeAt(point);                                //获取目标节点
+            // Dropping on empty space, on the dragged node itself or inside its own subtree moves
+            // nothing.
+            TreeNode inside = targetNode;
+            while (inside != null && inside != MoveNode)
+                inside = inside.Parent;
+            if (targetNode == null || inside == MoveNode)
+                return;
             TreeNode nextnode = (TreeNode)MoveNode.Clone();
             // The clone is appended as the last child of the node under the cursor. Only then is
             // the original removed.

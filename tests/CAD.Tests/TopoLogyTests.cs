@@ -39,6 +39,26 @@ namespace CAD.Tests
         }
 
         [Fact]
+        public void 拓扑图_draws_under_a_renamed_top_node_and_takes_a_bare_N_as_one_empty_slot()
+        {
+            Drawing.New("0,0");
+            Drawing.WhileShown(myClass.PathPage, form =>
+            {
+                TreeView tree = Drawing.Tree(form);
+                TreeNode root = tree.Nodes[0];
+                root.Text = "总站";
+                foreach (string template in new[] { "4(1×4)", "N", "4(1×4)" })
+                {
+                    tree.SelectedNode = root;
+                    Drawing.Menu(form, template);
+                }
+                Drawing.Menu(form, "拓扑图");
+            });
+
+            Assert.Equal(new[] { 0, -5 * 1.8 }, Drawing.All<Polyline>().Where(p => p.ColorIndex == 5).Select(p => p.StartPoint.Y));
+        }
+
+        [Fact]
         public void 节点上移_and_节点下移_reorder_siblings()
         {
             Drawing.New();
