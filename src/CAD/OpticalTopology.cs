@@ -148,6 +148,9 @@ namespace CAD
                         if (TagName != "")
                         {
                             Dr_ConFig config = new Dr_ConFig();
+                            // NodePoint keeps the largest X met, so a parent starts left of any
+                            // point, even one left of the origin.
+                            config.Seft_InsPotint = new Point3d(double.NegativeInfinity, 0, 0);
                             config.ParentNode = GetParentNode(n);
                             config.SubNode = GetSubNode(n.Nodes);
                             config.TagName = TagName;
@@ -565,10 +568,7 @@ namespace CAD
                                             case "光分路器":
                                                 P2ds.Add(new Point2d(Point1.X + 0, Pointlast.Y - OffSet));
                                                 P2ds.Add(new Point2d(Point1.X + 0, PointNext.Y));
-                                                // Under a box, a splitter child ends 1.8459 short,
-                                                // unlike the 0 used for splitters under the other
-                                                // parents.
-                                                P2ds.Add(new Point2d(PointNext.X - 1.8459, PointNext.Y)); break;
+                                                P2ds.Add(new Point2d(PointNext.X - 0, PointNext.Y)); break;
                                         }
                                     }
                                     CreateLine(P2ds);
@@ -857,6 +857,17 @@ namespace CAD
             TreeNode TempNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
             Point pt = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
             TreeNode NewCollectionNode = this.treeView1.GetNodeAt(pt);
+            // Dropping on empty space, on the dragged node itself or inside its own subtree moves
+            // nothing.
+            TreeNode inside = NewCollectionNode;
+            while (inside != null && inside != TempNode)
+            {
+                inside = inside.Parent;
+            }
+            if (NewCollectionNode == null || inside == TempNode)
+            {
+                return;
+            }
             TreeNode node = (TreeNode)TempNode.Clone();
             NewCollectionNode.Nodes.Insert(NewCollectionNode.Nodes.Count, node);
             this.treeView1.SelectedNode = node;
@@ -1051,7 +1062,12 @@ namespace CAD
             int Nums;
             string[] nodetext;
 
-            Point3d P = DNA.Tools.Editor.GetPoint("\n获取插入点").Value;
+            Point3d? picked = DNA.Tools.Editor.GetPoint("\n获取插入点");
+            if (picked == null)
+            {
+                return;
+            }
+            Point3d P = picked.Value;
             for (int n = 0; n < treeView1.Nodes[0].Nodes.Count; n++)
             {
                 string a = treeView1.Nodes[0].Nodes[n].Text;
@@ -1120,6 +1136,10 @@ namespace CAD
             // lines and labels. All of them read the data stored in the node Tags.
             leaf.Clear();
             Point3d? point = DNA.Tools.Editor.GetPoint("\n获取插入点");
+            if (point == null)
+            {
+                return;
+            }
             Pi = point.Value;
             BPi = point.Value;
             leafPoint = new Point3d(Pi.X, Pi.Y, 0);

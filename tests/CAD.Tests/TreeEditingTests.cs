@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Xunit;
@@ -58,7 +59,7 @@ namespace CAD.Tests
         [Fact]
         public void 中继光分配箱_is_laid_out_by_光纤拓扑图_as_a_C型箱_linked_and_labelled_like_a_光分配箱()
         {
-            Drawing.New("100,0");
+            Drawing.New("50,0");
             Drawing.DefineBlock("C型箱");
             Drawing.WhileShown(myClass.OpticalTopology, form =>
             {
@@ -90,11 +91,62 @@ namespace CAD.Tests
             Assert.All(boxes, b => Assert.Equal("C型箱", b.Name));
             Assert.All(boxes, b => Assert.Equal("分光拓扑图", b.Layer));
             double[] x = boxes.Select(b => b.Position.X).OrderBy(v => v).ToArray();
-            Assert.Equal(new[] { 100 - 50 - 14.4169, 100 - 25 - 14.4169, 100 }, x);
+            Assert.Equal(new[] { 50 - 50 - 14.4169, 50 - 25 - 14.4169, 50 }, x);
             Assert.Equal(new[] { "主箱", "分箱", "末箱", "12D 300m", "6D 100m" }, Drawing.All<MText>().Select(t => t.Contents));
             Assert.Equal(x[1], Drawing.All<MText>().Single(t => t.Contents == "分箱").Location.X);
             Polyline link = Drawing.All<Polyline>().Last();
-            Assert.Equal(new[] { x[1] + 1.7896, 100 - 1.8459 }, new[] { link.StartPoint.X, link.EndPoint.X });
+            Assert.Equal(new[] { x[1] + 1.7896, 50 - 1.8459 }, new[] { link.StartPoint.X, link.EndPoint.X });
+        }
+
+        static void Drop(Form form, TreeNode node, TreeNode target)
+        {
+            TreeView tree = Drawing.Tree(form);
+            System.Drawing.Point at = tree.PointToScreen(target == null ? new System.Drawing.Point(5, tree.ClientSize.Height - 5) : new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + target.Bounds.Height / 2));
+            form.GetType().GetMethod("treeView1_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { tree, new DragEventArgs(new DataObject(node), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) });
+        }
+
+        [Fact]
+        public void A_node_dropped_on_itself_inside_its_subtree_or_on_empty_space_stays_and_one_dropped_on_another_node_moves_under_it()
+        {
+            Drawing.New();
+            foreach (Form form in new Form[] { new TopoLogy(), new OpticalGraph(), new OpticalTopology(), new MovePoint() })
+            {
+                form.Show();
+                TreeView tree = Drawing.Tree(form);
+                TreeNode root = tree.Nodes[0];
+                TreeNode a = root.Nodes.Add("A");
+                TreeNode a1 = a.Nodes.Add("A1");
+                TreeNode b = root.Nodes.Add("B");
+                tree.ExpandAll();
+
+                Drop(form, a, a);
+                Drop(form, a, a1);
+                Drop(form, a, null);
+                Assert.Equal("A[A1[]],B[]", Shape(root.Nodes));
+                Drop(form, a, b);
+                Assert.Equal("B[A[A1[]]]", Shape(root.Nodes));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_cancelled_insertion_point_draws_nothing()
+        {
+            Drawing.New("", "", "", "", "", "");
+            Drawing.DefineBlock("梭形箭头");
+            TopoLogy topology = new TopoLogy();
+            Drawing.Tree(topology).Nodes[0].Nodes.Add("4(1×4)");
+            Drawing.Menu(topology, "拓扑图");
+            OpticalGraph graph = new OpticalGraph();
+            Drawing.Tree(graph).Nodes[0].Nodes.Add("F4(1×4)");
+            Drawing.Menu(graph, "配纤图");
+            Drawing.Menu(graph, "机房标识");
+            OpticalTopology optical = new OpticalTopology();
+            Drawing.Menu(optical, "光纤拓扑图");
+            Drawing.Menu(optical, "机房标识");
+            Drawing.Menu(new MovePoint(), "选取端点");
+
+            Assert.Empty(Drawing.Entities());
         }
     }
 }
