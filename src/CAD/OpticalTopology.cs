@@ -591,6 +591,8 @@ namespace CAD
             foreach (TreeNode n in nodes)
             {
                 string[] nodetext = NodeTextSplit(n);
+                // A device whose label after the ":" is still empty gets an empty label.
+                string label = nodetext.Length > 1 ? nodetext[1] : "";
                 if (n.Tag != null)
                 {
                     config = (Dr_ConFig)n.Tag;
@@ -600,12 +602,12 @@ namespace CAD
                         {
                             case "分光":
                                 Point1 = new Point3d(config.Seft_InsPotint.X + 5.6802, config.Seft_InsPotint.Y + 6, 0);
-                                _DrawText(nodetext[1], Point1, "分光拓扑图", 7, AttachmentPoint.MiddleCenter, 1.5, "Standard"); break;
+                                _DrawText(label, Point1, "分光拓扑图", 7, AttachmentPoint.MiddleCenter, 1.5, "Standard"); break;
                             case "光纤":
                             case "光分":
                             case "中继":
                                 Point1 = new Point3d(config.Seft_InsPotint.X, config.Seft_InsPotint.Y + 5.5, 0);
-                                _DrawText(nodetext[1], Point1, "分光拓扑图", 7, AttachmentPoint.MiddleCenter, 1.5, "Standard"); break;
+                                _DrawText(label, Point1, "分光拓扑图", 7, AttachmentPoint.MiddleCenter, 1.5, "Standard"); break;
                         }
                     }
                 }
@@ -619,7 +621,7 @@ namespace CAD
                     // leaf such as a bare cable node fails here.
                     config = (Dr_ConFig)n.Tag;
                     Point1 = new Point3d(config.Seft_InsPotint.X + 4, config.Seft_InsPotint.Y, 0);
-                    _DrawText(nodetext[1], Point1, "分光拓扑图", 7, AttachmentPoint.MiddleLeft, 1.5, "Standard");
+                    _DrawText(label, Point1, "分光拓扑图", 7, AttachmentPoint.MiddleLeft, 1.5, "Standard");
                 }
             }
         }

@@ -98,6 +98,20 @@ namespace CAD.Tests
             Assert.Equal(new[] { x[1] + 1.7896, 50 - 1.8459 }, new[] { link.StartPoint.X, link.EndPoint.X });
         }
 
+        [Fact]
+        public void 光纤拓扑图_draws_devices_whose_labels_are_still_empty()
+        {
+            Drawing.New("0,0");
+            Drawing.DefineBlock("C型箱");
+            OpticalTopology form = new OpticalTopology();
+            TreeView tree = Drawing.Tree(form);
+            tree.Nodes[0].Nodes.Add("光分配箱(AC型):").Nodes.Add("光缆:D m").Nodes.Add("光分配箱(AC型):");
+            Drawing.Menu(form, "光纤拓扑图");
+
+            Assert.Equal(2, Drawing.All<BlockReference>().Count);
+            Assert.Equal(new[] { "", "", "D m" }, Drawing.All<MText>().Select(t => t.Contents));
+        }
+
         static void Drop(Form form, TreeNode node, TreeNode target)
         {
             TreeView tree = Drawing.Tree(form);
