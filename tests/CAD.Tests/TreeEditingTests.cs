@@ -38,22 +38,26 @@ namespace CAD.Tests
         public void 复制_keeps_a_copy_that_粘贴_adds_under_another_node_and_粘贴_alone_does_nothing()
         {
             Drawing.New();
-            OpticalGraph form = new OpticalGraph();
-            TreeView tree = Drawing.Tree(form);
-            TreeNode root = tree.Nodes[0];
-            TreeNode a = root.Nodes.Add("A");
-            a.Nodes.Add("A1");
-            TreeNode b = root.Nodes.Add("B");
+            foreach (Form form in new Form[] { new TopoLogy(), new OpticalGraph(), new OpticalTopology(), new MovePoint() })
+            {
+                TreeView tree = Drawing.Tree(form);
+                TreeNode root = tree.Nodes[0];
+                TreeNode a = root.Nodes.Add("A");
+                a.Nodes.Add("A1");
+                TreeNode b = root.Nodes.Add("B");
 
-            tree.SelectedNode = b;
-            Drawing.Menu(form, "粘贴");
-            Assert.Empty(b.Nodes);
+                tree.SelectedNode = null;
+                Drawing.Menu(form, "复制");
+                tree.SelectedNode = b;
+                Drawing.Menu(form, "粘贴");
+                Assert.Empty(b.Nodes);
 
-            tree.SelectedNode = a;
-            Drawing.Menu(form, "复制");
-            tree.SelectedNode = b;
-            Drawing.Menu(form, "粘贴");
-            Assert.Equal("A[A1[]],B[A[A1[]]]", Shape(root.Nodes));
+                tree.SelectedNode = a;
+                Drawing.Menu(form, "复制");
+                tree.SelectedNode = b;
+                Drawing.Menu(form, "粘贴");
+                Assert.Equal("A[A1[]],B[A[A1[]]]", Shape(root.Nodes));
+            }
         }
 
         [Fact]
