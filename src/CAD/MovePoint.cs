@@ -393,7 +393,7 @@ namespace CAD {
                                 miny = ptf.Y;
                             }
                         }
-                        DNA.Tools.Scale((Entity)pl, new Point3d(min + (max - min) / 2, miny + (maxy - miny) / 2, 0), 0.97 );
+                        DNA.Tools.Scale(pl, new Point3d(min + (max - min) / 2, miny + (maxy - miny) / 2, 0), 0.97 );
                         pl.Layer = "GD-07-02-分配器覆盖区域-t1";
                     }
                     tr.Commit();
@@ -432,7 +432,7 @@ namespace CAD {
             ObjectId objId = new ObjectId();
             Entity result;
             do {
-                objId = (ObjectId)DNA.Tools.Editor.GetEntity("\n 选取模型:").ObjectId;
+                objId = DNA.Tools.Editor.GetEntity("\n 选取模型:").ObjectId;
                 if (objId.IsNull) {
                     MessageBox.Show("模型空", "选取模型");
                 }

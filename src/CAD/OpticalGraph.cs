@@ -789,12 +789,12 @@ namespace CAD
             // entry.
             if (colorIndex == 7)
             {
-                Line.ColorIndex = (short)7;
+                Line.ColorIndex = 7;
                 Line.LinetypeId = GetLinetype("DASHED");
                 Line.LinetypeScale = 0.3;
             }
             else
-                Line.ColorIndex = (short)colorIndex;
+                Line.ColorIndex = colorIndex;
             int i;
             for (i = 0; i < P2ds.Count; i++)
             {
@@ -806,7 +806,7 @@ namespace CAD
         private void CreateSplitLine(List<Point2d> P2ds, int colorIndex, double LineWidth)
         {
             Autodesk.AutoCAD.DatabaseServices.Polyline Line = new Autodesk.AutoCAD.DatabaseServices.Polyline();
-            Line.ColorIndex = (short)colorIndex;
+            Line.ColorIndex = colorIndex;
             int i;
             for (i = 0; i < P2ds.Count; i++)
             {

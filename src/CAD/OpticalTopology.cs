@@ -778,7 +778,7 @@ namespace CAD
                 {
                     LayerTableRecord newLayer = new LayerTableRecord();
                     newLayer.Name = layerName;
-                    newLayer.Color = Autodesk.AutoCAD.Colors.Color.FromColorIndex(ColorMethod.ByAci, (short)2);
+                    newLayer.Color = Autodesk.AutoCAD.Colors.Color.FromColorIndex(ColorMethod.ByAci, 2);
                     lt.Add(newLayer);
                     trans.AddNewlyCreatedDBObject(newLayer, true);
                 }
