@@ -587,7 +587,7 @@ namespace CAD
             Line_ConFig gg;
             foreach (TreeNode node in nodes)
             {
-                string[] str= NodeTextSplit(node);
+                NodeTextSplit(node);
                 gg = new Line_ConFig();
                 gg.ParentNode = GetParentNode(node);
                 gg.Level = GetNodeLevel(node);

@@ -224,8 +224,7 @@ namespace CAD
         //遍历树绘图
         private void foreachDraw(TreeNodeCollection nodes)
         {
-            string layer = "";
-            layer = "分光拓扑图";
+            string layer = "分光拓扑图";
             // Creates the diagram layer if needed before any block goes on it.
             CreateLayer(layer);
             foreach (TreeNode n in nodes)
@@ -1186,9 +1185,7 @@ namespace CAD
             // empty type.
             while (true)
             {
-                PromptEntityResult Ent;
-                Ent = DNA.Tools.Editor.GetEntity("\n 选取设备:");
-                id = Ent.ObjectId;
+                id = DNA.Tools.Editor.GetEntity("\n 选取设备:").ObjectId;
                 if (id.IsNull == true)
                 {
                     System.Windows.Forms.MessageBox.Show("设备空", "选取设备");

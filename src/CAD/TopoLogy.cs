@@ -530,13 +530,9 @@ namespace CAD
 
         private void TopoLogyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string ot;
-            ToolStripMenuItem TopologyToolStripMenuItem;
-
-           TopologyToolStripMenuItem = (ToolStripMenuItem)sender;
-          // The clicked menu item's text becomes the new child's node text, so that text must
-          // follow the format DrawLine parses.
-          ot= TopologyToolStripMenuItem.Text;//按菜单标题进行添加
+            // The clicked menu item's text becomes the new child's node text, so that text must
+            // follow the format DrawLine parses.
+            string ot = ((ToolStripMenuItem)sender).Text;//按菜单标题进行添加
             TreeNode tn = new TreeNode(ot); 
             TreeNode CurrentNode = this.treeView1.SelectedNode;
             CurrentNode.Nodes.Add(tn);
