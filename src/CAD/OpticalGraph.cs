@@ -584,14 +584,14 @@ namespace CAD
         /// </summary>
         private void foreachTree(TreeNodeCollection nodes)
         {
-            Line_ConFig gg;
+            Line_ConFig config;
             foreach (TreeNode node in nodes)
             {
                 NodeTextSplit(node);
-                gg = new Line_ConFig();
-                gg.ParentNode = GetParentNode(node);
-                gg.Level = GetNodeLevel(node);
-                node.Tag = gg;
+                config = new Line_ConFig();
+                config.ParentNode = GetParentNode(node);
+                config.Level = GetNodeLevel(node);
+                node.Tag = config;
                 foreachTree(node.Nodes);
             }
         }
@@ -635,11 +635,11 @@ namespace CAD
         {
             Line_ConFig config;
             List<Point2d> P2ds = new List<Point2d>();
-            string[] log,A,B;
+            string[] Splits,ProtclSplits,txtSplits;
             int t, i1, i0;
-            double line=0;
+            double col=0;
             double L = 0;
-            double E = 0;
+            double row = 0;
             double h = 22;
             double th = 1.8;
             double YL = 0;
@@ -664,35 +664,35 @@ namespace CAD
                             // Indentation is the node's depth times the cable length h = 22, so
                             // each level sits right of its parent.
                             L = config.Level * h;
-                            log = SuNode.Text.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-                            if (!log[0].Equals("ONUORX"))
+                            Splits = SuNode.Text.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                            if (!Splits[0].Equals("ONUORX"))
                             {
                                 // Template text looks like "F144(12×12):addr:fibre". Only the part
                                 // between the first "(" and ")" is kept, e.g. "12×12" or
                                 // "0×0,0×0", and each comma-separated group is read as bundles ×
                                 // fibres per bundle.
-                                i0 = log[0].IndexOf("(") + 1;
-                                i1 = log[0].IndexOf(")");
-                                log[0] = log[0].Substring(i0, i1 - i0);
-                                A = log[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                                i0 = Splits[0].IndexOf("(") + 1;
+                                i1 = Splits[0].IndexOf(")");
+                                Splits[0] = Splits[0].Substring(i0, i1 - i0);
+                                ProtclSplits = Splits[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                                 t = 1;
                                 YL = 0;
                                 Py2 = Py;
-                                for (int i = 0; i < A.Length; i++)
+                                for (int i = 0; i < ProtclSplits.Length; i++)
                                 {
                                     // The separator is the multiplication sign '×', not the letter
-                                    // x, and it must match the menu texts exactly or B has one
-                                    // element and B[1] throws.
-                                    B = A[i].Split(new char[] { '×' }, StringSplitOptions.RemoveEmptyEntries);
-                                    line =Double.Parse(B[0]);
-                                    E=Double.Parse(B[1]);
+                                    // x, and it must match the menu texts exactly or txtSplits has
+                                    // one element and txtSplits[1] throws.
+                                    txtSplits = ProtclSplits[i].Split(new char[] { '×' }, StringSplitOptions.RemoveEmptyEntries);
+                                    col =Double.Parse(txtSplits[0]);
+                                    row=Double.Parse(txtSplits[1]);
                                     // For "12×12" this draws 12 bundles of 12 coloured lines each,
                                     // every line th lower than the last, so one cable is 144 × 1.8
                                     // = 259.2 units tall.
-                                    for (int j = 0; j < line; j++)
+                                    for (int j = 0; j < col; j++)
                                     {
                                         Py1 = Py;
-                                        for (int k = 0; k < E; k++)
+                                        for (int k = 0; k < row; k++)
                                         {
                                             P2ds.Clear();
                                             P2ds.Add(new Point2d(BPi.X + L, BPi.Y - Py));
@@ -705,13 +705,13 @@ namespace CAD
                                             Py = Py + th; YL = YL + th;
                                         }
                                         // The bundle ellipse spans from the bundle's first line
-                                        // down (E-1)*th; the ratio 1/E keeps the minor axis near a
-                                        // constant width, e.g. E=12 gives radius ratio 0.083 on a
+                                        // down (row-1)*th; the ratio 1/row keeps the minor axis near
+                                        // a constant width, e.g. row=12 gives radius ratio 0.083 on a
                                         // 19.8 major axis.
-                                        CreateEllise(BPi.X + L + h / 2, BPi.Y - Py1, (E - 1) * th, 1 / E);
+                                        CreateEllise(BPi.X + L + h / 2, BPi.Y - Py1, (row - 1) * th, 1 / row);
                                         // Bundle number t is centred halfway down its bundle, on
                                         // the ellipse.
-                                        _DrawText(t.ToString(), new Point3d(BPi.X + L + h / 2, BPi.Y - Py1 - (E - 1) * th / 2, 0), "0", 7, AttachmentPoint.MiddleCenter, 1, "Standard");
+                                        _DrawText(t.ToString(), new Point3d(BPi.X + L + h / 2, BPi.Y - Py1 - (row - 1) * th / 2, 0), "0", 7, AttachmentPoint.MiddleCenter, 1, "Standard");
                                         t++;
                                     }
                                 }
@@ -726,16 +726,16 @@ namespace CAD
                                 // th long, since YL counts one th past the final line.
                                 P2ds.Add(new Point2d(BPi.X+L + h, BPi.Y-Py2-(YL-th)));
                                 CreateSplitLine(P2ds, 7, 0.25);
-                                if (log.Length > 1)
+                                if (Splits.Length > 1)
                                 {
                                   // The first note after the template (address) goes at the right
                                   // end of the cable, 0.8 above the top line; the second (fibre
                                   // note) goes over its middle.
-                                  _DrawText(log[1], new Point3d(BPi.X + L +h, BPi.Y - Py2 + 0.8, 0), "0", 7, AttachmentPoint.MiddleCenter, 1, "Standard");
+                                  _DrawText(Splits[1], new Point3d(BPi.X + L +h, BPi.Y - Py2 + 0.8, 0), "0", 7, AttachmentPoint.MiddleCenter, 1, "Standard");
                                 }
-                                if(log.Length>2)
+                                if(Splits.Length>2)
                                 {
-                                    _DrawText(log[2], new Point3d(BPi.X + L + h/2, BPi.Y - Py2 + 0.8, 0), "0", 7, AttachmentPoint.MiddleCenter, 1, "Standard");
+                                    _DrawText(Splits[2], new Point3d(BPi.X + L + h/2, BPi.Y - Py2 + 0.8, 0), "0", 7, AttachmentPoint.MiddleCenter, 1, "Standard");
                                 }
                                 // t has been incremented once per bundle, so t > 2 means more than
                                 // one bundle and only then is an outer ellipse drawn round the
@@ -747,17 +747,17 @@ namespace CAD
                             }
                             else
                             {
-                                if (log.Length >= 1)
+                                if (Splits.Length >= 1)
                                 {
                                     // An "ONUORX" node draws a block instead of lines; its first
                                     // text part is used as the block name, inserted on layer
                                     // "GD-13-配纤". It does not advance Py, so a following sibling
                                     // draws on the same row.
-                                    Tools.InsertBlockReference("GD-13-配纤", log[0], new Point3d(BPi.X + L, BPi.Y - Py, 0), new Scale3d(1, 1, 1), 0);
+                                    Tools.InsertBlockReference("GD-13-配纤", Splits[0], new Point3d(BPi.X + L, BPi.Y - Py, 0), new Scale3d(1, 1, 1), 0);
                                 }
-                                if (log.Length > 1)
+                                if (Splits.Length > 1)
                                 {
-                                    _DrawText(log[1], new Point3d(BPi.X + L + 11.5, BPi.Y - Py, 0), "0", 7, AttachmentPoint.MiddleLeft, 1, "Standard");
+                                    _DrawText(Splits[1], new Point3d(BPi.X + L + 11.5, BPi.Y - Py, 0), "0", 7, AttachmentPoint.MiddleLeft, 1, "Standard");
                                     _DrawText("编号", new Point3d(BPi.X + L + 11.5, BPi.Y - Py-th, 0), "0", 7, AttachmentPoint.MiddleLeft, 1, "Standard");
                                 }
                             }
@@ -765,8 +765,8 @@ namespace CAD
                         else
                         {
                             // Only the row offset moves; nothing is drawn for a spacer node.
-                            E = SuNode.Text.Length > 1 ? Int16.Parse(SuNode.Text.Substring(1)) : 1;
-                            Py = Py +E * th;
+                            row = SuNode.Text.Length > 1 ? Int16.Parse(SuNode.Text.Substring(1)) : 1;
+                            Py = Py +row * th;
                         }
                     }
                     else
