@@ -123,13 +123,13 @@ namespace 有线电视网络CAD辅助设计
         {
             // This command only constructs the object; any work it does must happen in its
             // constructor.
-            P_and_P pp = new P_and_P();
+            new P_and_P();
         }
 
         [CommandMethod("DelReEl")]
         public static void DelReEl()
         {
-            DelReEL orEL = new DelReEL();
+            new DelReEL();
         }
 
         [CommandMethod("Polyline_PToP_C")]
@@ -137,26 +137,26 @@ namespace 有线电视网络CAD辅助设计
         {
             // The first argument is a layer name and the second is the selection prompt; the
             // optical cable variant differs only in these.
-            Polyline_PToP g3d = new Polyline_PToP("GD-07-01-电缆网络-t", "\n 选取电缆");
+            new Polyline_PToP("GD-07-01-电缆网络-t", "\n 选取电缆");
         }
 
         [CommandMethod("Polyline_PToP_O")]
         public static void Polyline_PToP_O()
         {
-            Polyline_PToP g3d = new Polyline_PToP("GD-06-光缆网络-t", "\n 选取光缆");
+            new Polyline_PToP("GD-06-光缆网络-t", "\n 选取光缆");
         }
 
         //创建边线
         [CommandMethod("CreactPolyline_FG")]
         public static void CreactPolyline_FG()
         {
-            CreactPolyline_FG er = new CreactPolyline_FG();
+            new CreactPolyline_FG();
         }
         //插入顶点
         [CommandMethod("AddVertex")]
         public static void AddVertex()
         {
-            AddVertex dv = new AddVertex();
+            new AddVertex();
         }
     }
 }
