@@ -50,7 +50,7 @@ namespace CAD {
             // Marks polygons on the coverage layer that hold no vertex of any other selected
             // polygon. Window mode asks for a general selection; the other mode uses the vertices
             // of a picked polyline as a selection polygon.
-            ;//选取
+            //选取
             Polyline pl;
             PromptSelectionResult selectionRes = null;
             List<Polyline> polys = new List<Polyline>();
@@ -156,7 +156,7 @@ namespace CAD {
         /// of that point gets the block insertion point added as a new vertex.
         /// </summary>
         private void button2_Click(object sender, EventArgs e) {//选取多段线框
-            ;//选取
+            //选取
             Polyline pl;
             PromptSelectionResult selectionRes = null;
             List<Polyline> polyls = new List<Polyline>();//电缆线集
